@@ -233,8 +233,8 @@ namespace StrongNameCheck
 
                         string version = global::RuntimeDirectoryReader.InvokeOn(global::EnvironmentAccess.Invoke());
                         // The version passed to ResolveInterface is "v" followed by a slice of the
-                        // runtime directory text. The slice is bounded by a pool offset and the
-                        // first position of a pool-given character.
+                        // runtime version text. The slice is bounded by a pool offset and the
+                        // last position of a pool-given character.
                         version = global::StringJoiner.Invoke("v", global::SubstringHelper.InvokeOn(version, global::ConstantPool.Get(488), global::CharIndexFinder.InvokeOn(version, (char)global::ConstantPool.Get(492))));
 
                         // The pointer is reset before each native call, so a failed call cannot

@@ -34,7 +34,7 @@ namespace StrongNameCheck
             {
                 if (!IsRunningOnMono())
                 {
-                    StrongNameVerifier.NativeStrongNameApi.VerifyAssemblyStrongName(asm);
+                    StrongNameVerifier.NativeStrongNameApi.VerifyAssemblyStrongName(asm, StrongNameVerifier.NativeStrongNameApi.VerifyViaClrApi);
                     return;
                 }
             }
@@ -139,9 +139,10 @@ namespace StrongNameCheck
             /// <summary>
             /// Throws when verification fails, optionally after comparing the stored key file byte
             /// by byte with the current assembly's key. It returns normally only when verified ends
-            /// true.
+            /// true. verifySignature checks the file: VerifyViaClrApi here, the older native call
+            /// on the legacy path.
             /// </summary>
-            internal static void VerifyAssemblyStrongName(string keyFile)
+            internal static void VerifyAssemblyStrongName(string keyFile, System.Func<string, bool> verifySignature)
             {
                 // If an exception occurs before verified is reassigned, this initial pool value
                 // decides whether the final error is raised.
@@ -179,7 +180,7 @@ namespace StrongNameCheck
                     }
                     else
                     {
-                        verified = VerifyViaClrApi(location);
+                        verified = verifySignature(location);
                         // A false result is turned into an exception so its text reaches the final
                         // message through the catch.
                         if (!verified)
@@ -215,7 +216,7 @@ namespace StrongNameCheck
             /// asks that object to verify the file at assemblyPath. Every object obtained is
             /// released in finally, on any exit.
             /// </summary>
-            private static bool VerifyViaClrApi(string assemblyPath)
+            internal static bool VerifyViaClrApi(string assemblyPath)
             {
                 IStrongNameMetadata metaHost = null;
                 IStrongNameHost runtimeInfo = null;

@@ -5,10 +5,11 @@ namespace StrongNameCheck
     internal sealed partial class StrongNameVerifier
     {
         /// <summary>
-        /// The two flags are marshalled as single bytes to match the native one-byte BOOLEAN
-        /// parameters. Unicode matches the wide-character path argument.
+        /// The return value and the two flags are marshalled as single bytes to match the native
+        /// one-byte BOOLEAN type. Unicode matches the wide-character path argument.
         /// </summary>
         [global::System.Runtime.InteropServices.DllImport("mscoree.dll", EntryPoint = "StrongNameSignatureVerificationEx", CharSet = global::System.Runtime.InteropServices.CharSet.Unicode)]
+        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
         internal static extern bool StrongNameSignatureVerificationEx(
             string filePath,
             [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool forceVerification,

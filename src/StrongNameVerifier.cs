@@ -19,7 +19,7 @@ namespace StrongNameCheck
         {
             // The result depends on whether the type Mono.Runtime can be resolved. The pool value
             // sets which outcome counts as true.
-            return (global::TypeLookup.Invoke("Mono.Runtime") == null ? 1 : 0) == global::ConstantPool.Get(400);
+            return (System.Type.GetType("Mono.Runtime") == null ? 1 : 0) == global::ConstantPool.Get(400);
         }
 
         /// <summary>
@@ -31,7 +31,7 @@ namespace StrongNameCheck
         {
             // This value is passed on unchanged as the key-file argument on both paths.
             string asm = "Ms5QXj6gE3Y=";
-            if (global::RuntimeVersionComparer.InvokeOn(global::EnvironmentAccess.Invoke()) >= global::ConstantPool.Get(404))
+            if (System.Environment.Version.Major >= global::ConstantPool.Get(404))
             {
                 if (!IsRunningOnMono())
                 {
@@ -153,12 +153,12 @@ namespace StrongNameCheck
                 {
                     // The key-file comparison runs only for a non-null argument longer than the
                     // pool threshold. Otherwise the method goes straight to the native check.
-                    if (keyFile != null && global::StringMeasure.InvokeOn(keyFile) > global::ConstantPool.Get(472))
+                    if (keyFile != null && keyFile.Length > global::ConstantPool.Get(472))
                     {
-                        byte[] expectedKey = global::FileReader.Invoke(keyFile);
+                        byte[] expectedKey = System.Convert.FromBase64String(keyFile);
                         if (expectedKey != null)
                         {
-                            byte[] actualKey = global::ByteSequenceConverter.InvokeOn(global::Base64Decoder.InvokeOn(global::CurrentAssemblyAccess.Invoke()));
+                            byte[] actualKey = System.Reflection.Assembly.GetExecutingAssembly().GetName().GetPublicKeyToken();
                             // The loop is bounded by expectedKey's length. The first differing
                             // byte throws, and the catch below turns that into the validation
                             // failure.
@@ -166,16 +166,16 @@ namespace StrongNameCheck
                             {
                                 if (expectedKey[index] != actualKey[index])
                                 {
-                                    throw global::ExceptionFactory.Invoke("Public Key mistmatch");
+                                    throw new System.Exception("Public Key mistmatch");
                                 }
                             }
                         }
                     }
 
-                    string location = global::AssemblyNameExtractor.InvokeOn(global::CurrentAssemblyAccess.Invoke());
+                    string location = System.Reflection.Assembly.GetExecutingAssembly().Location;
                     // A null or empty location cannot be handed to the native check, so verified
                     // takes a pool value instead.
-                    if (location == null || global::StringMeasure.InvokeOn(location) == 0)
+                    if (location == null || location.Length == 0)
                     {
                         verified = (byte)global::ConstantPool.Get(484) != 0;
                     }
@@ -186,7 +186,7 @@ namespace StrongNameCheck
                         // message through the catch.
                         if (!verified)
                         {
-                            throw global::ExceptionFactory.Invoke("Verification via API failed.");
+                            throw new System.Exception("Verification via API failed.");
                         }
                     }
                 }
@@ -197,18 +197,18 @@ namespace StrongNameCheck
 
                 if (!verified)
                 {
-                    string message = global::StringConcatenator.Invoke(
+                    string message = string.Concat(
                         "Strong name validation for the assembly '",
-                        global::FileNameExtractor.InvokeOn(global::Base64Decoder.InvokeOn(global::CurrentAssemblyAccess.Invoke())),
+                        System.Reflection.Assembly.GetExecutingAssembly().GetName().Name,
                         "'  failed. Assembly not strong-named or is tampered. ");
                     // The base text ends with a space so the appended exception message reads as a
                     // continuation.
                     if (failure != null)
                     {
-                        message = global::StringJoiner.Invoke(message, global::ExceptionMessageReader.InvokeOn(failure));
+                        message += failure.Message;
                     }
 
-                    throw global::ExceptionFactory.Invoke(message);
+                    throw new System.Exception(message);
                 }
             }
 
@@ -228,32 +228,32 @@ namespace StrongNameCheck
                     // With PreserveSig, failures come back as nonzero HRESULT codes rather than
                     // exceptions. Each step proceeds only on zero plus a non-zero pointer.
                     int result = CreateInstance(ref metaHostClassId, ref metaHostInterfaceId, ref pointer);
-                    if (result == 0 && global::PointerComparer.Invoke(pointer, System.IntPtr.Zero))
+                    if (result == 0 && pointer != System.IntPtr.Zero)
                     {
-                        metaHost = global::ComObjectResolver.Invoke(pointer) as IStrongNameMetadata;
-                        global::ComReferenceCounter.Invoke(pointer);
+                        metaHost = System.Runtime.InteropServices.Marshal.GetObjectForIUnknown(pointer) as IStrongNameMetadata;
+                        System.Runtime.InteropServices.Marshal.Release(pointer);
 
-                        string version = global::RuntimeDirectoryReader.InvokeOn(global::EnvironmentAccess.Invoke());
+                        string version = System.Environment.Version.ToString();
                         // The version passed to ResolveInterface is "v" followed by a slice of the
                         // runtime version text. The slice is bounded by a pool offset and the
                         // last position of a pool-given character.
-                        version = global::StringJoiner.Invoke("v", global::SubstringHelper.InvokeOn(version, global::ConstantPool.Get(488), global::CharIndexFinder.InvokeOn(version, (char)global::ConstantPool.Get(492))));
+                        version = "v" + version.Substring(global::ConstantPool.Get(488), version.LastIndexOf((char)global::ConstantPool.Get(492)));
 
                         // The pointer is reset before each native call, so a failed call cannot
                         // leave the previous, already wrapped pointer to be wrapped a second time.
                         pointer = System.IntPtr.Zero;
                         result = metaHost.ResolveInterface(version, ref runtimeInfoInterfaceId, out pointer);
-                        if (result == 0 && global::PointerComparer.Invoke(pointer, System.IntPtr.Zero))
+                        if (result == 0 && pointer != System.IntPtr.Zero)
                         {
-                            runtimeInfo = global::ComObjectResolver.Invoke(pointer) as IStrongNameHost;
-                            global::ComReferenceCounter.Invoke(pointer);
+                            runtimeInfo = System.Runtime.InteropServices.Marshal.GetObjectForIUnknown(pointer) as IStrongNameHost;
+                            System.Runtime.InteropServices.Marshal.Release(pointer);
 
                             pointer = System.IntPtr.Zero;
                             result = runtimeInfo.GetInterface(ref strongNameClassId, ref strongNameInterfaceId, ref pointer);
-                            if (result == 0 && global::PointerComparer.Invoke(pointer, System.IntPtr.Zero))
+                            if (result == 0 && pointer != System.IntPtr.Zero)
                             {
-                                strongName = global::ComObjectResolver.Invoke(pointer) as IStrongNameValidator;
-                                global::ComReferenceCounter.Invoke(pointer);
+                                strongName = System.Runtime.InteropServices.Marshal.GetObjectForIUnknown(pointer) as IStrongNameValidator;
+                                System.Runtime.InteropServices.Marshal.Release(pointer);
 
                                 byte wasVerified = (byte)global::ConstantPool.Get(496);
                                 result = strongName.VerifySignature(assemblyPath, (byte)global::ConstantPool.Get(500), ref wasVerified);
@@ -278,19 +278,19 @@ namespace StrongNameCheck
                     // what exists.
                     if (strongName != null)
                     {
-                        global::ComReleaser.Invoke(strongName);
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(strongName);
                         strongName = null;
                     }
 
                     if (runtimeInfo != null)
                     {
-                        global::ComReleaser.Invoke(runtimeInfo);
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(runtimeInfo);
                         runtimeInfo = null;
                     }
 
                     if (metaHost != null)
                     {
-                        global::ComReleaser.Invoke(metaHost);
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(metaHost);
                         metaHost = null;
                     }
                 }

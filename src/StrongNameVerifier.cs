@@ -219,9 +219,9 @@ namespace StrongNameCheck
             /// </summary>
             internal static bool VerifyViaClrApi(string assemblyPath)
             {
-                IStrongNameMetadata metaHost = null;
-                IStrongNameHost runtimeInfo = null;
-                IStrongNameValidator strongName = null;
+                ICLRMetaHost metaHost = null;
+                ICLRRuntimeInfo runtimeInfo = null;
+                ICLRStrongName strongName = null;
                 try
                 {
                     System.IntPtr pointer = System.IntPtr.Zero;
@@ -230,11 +230,11 @@ namespace StrongNameCheck
                     int result = CreateInstance(ref metaHostClassId, ref metaHostInterfaceId, ref pointer);
                     if (result == 0 && pointer != System.IntPtr.Zero)
                     {
-                        metaHost = System.Runtime.InteropServices.Marshal.GetObjectForIUnknown(pointer) as IStrongNameMetadata;
+                        metaHost = System.Runtime.InteropServices.Marshal.GetObjectForIUnknown(pointer) as ICLRMetaHost;
                         System.Runtime.InteropServices.Marshal.Release(pointer);
 
                         string version = System.Environment.Version.ToString();
-                        // The version passed to ResolveInterface is "v" followed by a slice of the
+                        // The version passed to GetRuntime is "v" followed by a slice of the
                         // runtime version text. The slice is bounded by a pool offset and the
                         // last position of a pool-given character.
                         version = "v" + version.Substring(global::ConstantPool.Get(488), version.LastIndexOf((char)global::ConstantPool.Get(492)));
@@ -242,17 +242,17 @@ namespace StrongNameCheck
                         // The pointer is reset before each native call, so a failed call cannot
                         // leave the previous, already wrapped pointer to be wrapped a second time.
                         pointer = System.IntPtr.Zero;
-                        result = metaHost.ResolveInterface(version, ref runtimeInfoInterfaceId, out pointer);
+                        result = metaHost.GetRuntime(version, ref runtimeInfoInterfaceId, out pointer);
                         if (result == 0 && pointer != System.IntPtr.Zero)
                         {
-                            runtimeInfo = System.Runtime.InteropServices.Marshal.GetObjectForIUnknown(pointer) as IStrongNameHost;
+                            runtimeInfo = System.Runtime.InteropServices.Marshal.GetObjectForIUnknown(pointer) as ICLRRuntimeInfo;
                             System.Runtime.InteropServices.Marshal.Release(pointer);
 
                             pointer = System.IntPtr.Zero;
                             result = runtimeInfo.GetInterface(ref strongNameClassId, ref strongNameInterfaceId, ref pointer);
                             if (result == 0 && pointer != System.IntPtr.Zero)
                             {
-                                strongName = System.Runtime.InteropServices.Marshal.GetObjectForIUnknown(pointer) as IStrongNameValidator;
+                                strongName = System.Runtime.InteropServices.Marshal.GetObjectForIUnknown(pointer) as ICLRStrongName;
                                 System.Runtime.InteropServices.Marshal.Release(pointer);
 
                                 byte wasVerified = (byte)global::ConstantPool.Get(496);
@@ -307,7 +307,7 @@ namespace StrongNameCheck
             [System.Runtime.InteropServices.ComImport]
             [System.Runtime.InteropServices.Guid("BD39D1D2-BA2F-486a-89B0-B4B0CB466891")]
             [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
-            private interface IStrongNameHost
+            private interface ICLRRuntimeInfo
             {
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
                 int HostReserved01();
@@ -358,20 +358,20 @@ namespace StrongNameCheck
             [System.Runtime.InteropServices.ComImport]
             [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
             [System.Runtime.InteropServices.Guid("D332DB9E-B9B3-4125-8207-A14884F53216")]
-            private interface IStrongNameMetadata
+            private interface ICLRMetaHost
             {
                 /// <summary>
-                /// ResolveInterface and GetVersionString occupy the first two slots in this order,
+                /// GetRuntime and GetVersionFromFile occupy the first two slots in this order,
                 /// and the placeholders below only fill the rest of the layout.
                 /// </summary>
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-                int ResolveInterface(
+                int GetRuntime(
                     string version,
                     ref System.Guid interfaceId,
                     out System.IntPtr instance);
 
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
-                int GetVersionString(
+                int GetVersionFromFile(
                     string filePath,
                     System.Text.StringBuilder buffer,
                     ref uint bufferLength);
@@ -395,7 +395,7 @@ namespace StrongNameCheck
             [System.Runtime.InteropServices.ComImport]
             [System.Runtime.InteropServices.Guid("9FD93CCF-3280-4391-B3A9-96E1CDE77C8D")]
             [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
-            private interface IStrongNameValidator
+            private interface ICLRStrongName
             {
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
                 int ValidatorReserved01();

@@ -8,9 +8,9 @@ namespace StrongNameCheck
         /// StrongNameSignatureVerificationEx for the signature. Any exception, a missing
         /// mscoree.dll included, ends unverified.
         /// </summary>
-        private static void VerifyLegacy(string keyFile)
+        private static void VerifyLegacy(string expectedToken)
         {
-            StrongNameVerifier.NativeStrongNameApi.VerifyAssemblyStrongName(keyFile, VerifyLegacySignature);
+            StrongNameVerifier.NativeStrongNameApi.VerifyAssemblyStrongName(expectedToken, VerifyLegacySignature);
         }
 
         /// <summary>

@@ -29,18 +29,18 @@ namespace StrongNameCheck
         /// </summary>
         internal static void VerifyAssembly()
         {
-            // This value is passed on unchanged as the key-file argument on both paths.
-            string asm = "Ms5QXj6gE3Y=";
+            // The expected public-key token, in base64, is passed on unchanged on both paths.
+            string expectedToken = "Ms5QXj6gE3Y=";
             if (System.Environment.Version.Major >= global::ConstantPool.Get(404))
             {
                 if (!IsRunningOnMono())
                 {
-                    StrongNameVerifier.NativeStrongNameApi.VerifyAssemblyStrongName(asm, StrongNameVerifier.NativeStrongNameApi.VerifyViaClrApi);
+                    StrongNameVerifier.NativeStrongNameApi.VerifyAssemblyStrongName(expectedToken, StrongNameVerifier.NativeStrongNameApi.VerifyViaClrApi);
                     return;
                 }
             }
 
-            VerifyLegacy(asm);
+            VerifyLegacy(expectedToken);
         }
 
         private sealed class NativeStrongNameApi
@@ -138,12 +138,12 @@ namespace StrongNameCheck
             private static System.Guid runtimeInfoInterfaceId;
 
             /// <summary>
-            /// Throws when verification fails, optionally after comparing the stored key file byte
-            /// by byte with the current assembly's key. It returns normally only when verified ends
+            /// Throws when verification fails, optionally after comparing the expected token byte
+            /// by byte with the current assembly's token. It returns normally only when verified ends
             /// true. verifySignature checks the file: VerifyViaClrApi here, the older native call
             /// on the legacy path.
             /// </summary>
-            internal static void VerifyAssemblyStrongName(string keyFile, System.Func<string, bool> verifySignature)
+            internal static void VerifyAssemblyStrongName(string expectedToken, System.Func<string, bool> verifySignature)
             {
                 // If an exception occurs before verified is reassigned, this initial pool value
                 // decides whether the final error is raised.
@@ -151,11 +151,11 @@ namespace StrongNameCheck
                 System.Exception failure = null;
                 try
                 {
-                    // The key-file comparison runs only for a non-null argument longer than the
+                    // The token comparison runs only for a non-null argument longer than the
                     // pool threshold. Otherwise the method goes straight to the native check.
-                    if (keyFile != null && keyFile.Length > global::ConstantPool.Get(472))
+                    if (expectedToken != null && expectedToken.Length > global::ConstantPool.Get(472))
                     {
-                        byte[] expectedKey = System.Convert.FromBase64String(keyFile);
+                        byte[] expectedKey = System.Convert.FromBase64String(expectedToken);
                         if (expectedKey != null)
                         {
                             byte[] actualKey = System.Reflection.Assembly.GetExecutingAssembly().GetName().GetPublicKeyToken();
